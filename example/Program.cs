@@ -40,6 +40,8 @@ public class Program {
 			typeof(optionScript).GetField("_panelSound", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Button<optionScript>("options", 0), panel);
 			Button<exitScript>("exit", -1);
 		}
+		if (level == "game")
+			new GameObject("game").AddComponent<gameScript>();
 		// The first frame runs before any input.
 		Application.RunFrame(0.02f);
 	}

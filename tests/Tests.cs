@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -61,5 +63,60 @@ public class Tests {
 		Program.Build("menu");
 		Send("exit", "OnMouseDown");
 		Assert.True(Application.quitting);
+	}
+
+	// Each card lies 0.001 lower in z than the one before, and 0.26 under a face-up card, 0.09 under a face-down one.
+	static void AssertFanned(Pile pile) {
+		for (int i = 1; i < pile.cards.Count; i++) {
+			Vector3 above = pile.cards[i - 1].gameobject.transform.position, below = pile.cards[i].gameobject.transform.position;
+			Assert.Equal(above.y - (pile.cards[i - 1].isVisible() ? 0.26 : 0.09), below.y, 4);
+			Assert.Equal(above.z - 0.001, below.z, 4);
+		}
+	}
+
+	[Fact]
+	public void ANewGameDealsTheTableFromTheShuffledDeck() {
+		Program.Build("game");
+		List<string> names = gameScript.deck.cards.Select(c => c.gameobject.name).ToList();
+		Assert.Equal(24, names.Count);
+		Assert.DoesNotContain(gameScript.deck.cards, c => c.isVisible());
+		for (int i = 0; i < 7; i++) {
+			pileTable table = gameScript.tables[i];
+			Assert.Equal(Enumerable.Range(0, i + 1).Select(j => j == i), table.cards.Select(c => c.isVisible()));
+			AssertFanned(table);
+			names.AddRange(table.cards.Select(c => c.gameobject.name));
+		}
+		Assert.Equal(52, names.Distinct().Count());
+		pileTable last = gameScript.tables[6];
+		last.cards[0].setVisible(true);
+		last.drawDeck();
+		AssertFanned(last);
+	}
+
+	[Fact]
+	public void TurningTheDeckFillsTheWasteThenTakesItBack() {
+		Program.Build("game");
+		List<Card> dealt = gameScript.deck.cards.ToList();
+		Send("deck", "OnMouseDown");
+		Assert.Equal(dealt.Take(23), gameScript.deck.cards);
+		Assert.Equal(new[] { dealt[23] }, gameScript.waste.cards);
+		Assert.True(dealt[23].isVisible());
+		Assert.Equal(gameScript.waste.gameobject.transform.position.x, dealt[23].gameobject.transform.position.x);
+		for (int i = 0; i < 24; i++)
+			Send("deck", "OnMouseDown");
+		Assert.Equal(dealt, gameScript.deck.cards);
+		Assert.Empty(gameScript.waste.cards);
+		Assert.DoesNotContain(dealt, c => c.isVisible());
+	}
+
+	[Fact]
+	public void DragHidesItsQuadAndFansItsCards() {
+		pileDrag drag = new pileDrag(new Vector3(0, 0, -1), "drag");
+		Assert.False(drag.gameobject.renderer.enabled);
+		for (int i = 1; i <= 3; i++)
+			drag.cards.Add(new Card("club" + i));
+		drag.cards[1].setVisible(true);
+		drag.drawDeck();
+		AssertFanned(drag);
 	}
 }
