@@ -5,9 +5,9 @@ using UnityEngine;
 public class RisingText : MonoBehaviour {
 
 	public Color color = Color.white;
-	private Vector3 crds_delta;
+	private Vector3 crds_delta = new Vector3(0, 1, 0);
 	private float alpha;
-	private float life_loss;
+	private float life_loss = 0.5f;
 	private Camera cam;
 
 	public void setup(int points, float duration, float rise_speed) 
@@ -22,8 +22,6 @@ public class RisingText : MonoBehaviour {
 	private void Start () {
 		alpha = 1;
 		cam = Camera.main;
-		crds_delta = new Vector3(0, 1, 0);
-		life_loss = 0.5f;
 	}
 
 	private void Update () {

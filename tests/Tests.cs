@@ -119,4 +119,17 @@ public class Tests {
 		drag.drawDeck();
 		AssertFanned(drag);
 	}
+
+	[Fact]
+	public void RisingTextKeepsTheDurationAndSpeedOfSetup() {
+		new GameObject("Main Camera").AddComponent<Camera>();
+		RisingText label = new GameObject("points").AddComponent<RisingText>();
+		label.setup(15, 4, 2);
+		Assert.Equal("15", label.GetComponent<TextMesh>().text);
+		Frames(1);
+		Assert.Equal(2, label.transform.position.y, 4);
+		Assert.Equal(0.75, label.renderer.material.color.a, 4);
+		Frames(3.04f);
+		Assert.Null(GameObject.Find("points"));
+	}
 }
