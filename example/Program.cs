@@ -16,8 +16,7 @@ public class Program {
 				break;
 			string[] words = line.Split(' ');
 			if (words[0] == "wait")
-				for (int i = (int)Math.Round(float.Parse(words[1]) / 0.02f); i > 0; i--)
-					Application.RunFrame(0.02f);
+				Wait(float.Parse(words[1]));
 			else if (words[0] == "show")
 				foreach (GameObject g in GameObject.scene) {
 					Renderer r = g.renderer;
@@ -44,6 +43,12 @@ public class Program {
 			new GameObject("game").AddComponent<gameScript>();
 		// The first frame runs before any input.
 		Application.RunFrame(0.02f);
+	}
+
+	// Frames of 0.02 s.
+	public static void Wait(float seconds) {
+		for (int i = (int)Math.Round(seconds / 0.02f); i > 0; i--)
+			Application.RunFrame(0.02f);
 	}
 
 	static T Button<T>(string name, float y) where T : Component {

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -13,11 +12,6 @@ public class Tests {
 		Application.LoadLevel("menu");
 	}
 
-	static void Frames(float seconds) {
-		for (int i = (int)Math.Round(seconds / 0.02f); i > 0; i--)
-			Application.RunFrame(0.02f);
-	}
-
 	static void Send(string name, string message) {
 		GameObject.Find(name).SendMessage(message);
 	}
@@ -27,15 +21,15 @@ public class Tests {
 		Program.Build("menu");
 		Transform play = GameObject.Find("play").transform;
 		Send("play", "OnMouseEnter");
-		Frames(0.3f);
+		Program.Wait(0.3f);
 		Assert.True(play.localScale.x > 1.1f);
 		Send("play", "OnMouseExit");
-		Frames(1);
+		Program.Wait(1);
 		Assert.InRange(play.localScale.x, 0.99f, 1.01f);
 		float settled = play.localScale.x;
 		PlayerPrefs.SetInt("blockedUI", 1);
 		Send("play", "OnMouseEnter");
-		Frames(0.3f);
+		Program.Wait(0.3f);
 		Assert.Equal(settled, play.localScale.x);
 	}
 
@@ -126,10 +120,10 @@ public class Tests {
 		RisingText label = new GameObject("points").AddComponent<RisingText>();
 		label.setup(15, 4, 2);
 		Assert.Equal("15", label.GetComponent<TextMesh>().text);
-		Frames(1);
+		Program.Wait(1);
 		Assert.Equal(2, label.transform.position.y, 4);
 		Assert.Equal(0.75, label.renderer.material.color.a, 4);
-		Frames(3.04f);
+		Program.Wait(3.04f);
 		Assert.Null(GameObject.Find("points"));
 	}
 }
