@@ -5,7 +5,7 @@ public class pileDeck : Pile {
 	public pileDeck(Vector3 position, string name)
 		: base(position, name) {
 		
-		TurnDeck turnDeck = (TurnDeck)gameobject.AddComponent("TurnDeck");
+		gameobject.AddComponent("TurnDeck");
 	}
 
 	public void shuffle() {
