@@ -55,9 +55,9 @@ public class menuScript : MonoBehaviour
     public bool isBlockedUI {
         get {
             // A missing key reads as 0, so only a stored value of exactly 1 blocks the menu.
-            var obj = (!PlayerPrefs.HasKey ("blockedUI")) ?
+            var blockedUI = (!PlayerPrefs.HasKey ("blockedUI")) ?
                 0 : PlayerPrefs.GetInt ("blockedUI");
-            return (obj == 1);
+            return (blockedUI == 1);
         }
     }
 
@@ -88,10 +88,10 @@ public class menuScript : MonoBehaviour
 
         // Wrapping the timer at 2π only avoids a jump when speed is a whole number; with speed 4
         // the wrap covers exactly four sine cycles.
-        const float increment = 2 * Mathf.PI;
+        const float timerWrap = 2 * Mathf.PI;
         if (this.playAnimation) {
             // ajuda o calculo da formula if conjugado com Mathf.Sin  
-            this.timer = (this.timer + Time.deltaTime) % increment;
+            this.timer = (this.timer + Time.deltaTime) % timerWrap;
     
             // cria um formula sinustoidal (senoidal) que irá ser a nossa rampa de subida e
             // em seguida a de descida
